@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Http;
 using Jalvavik.Api.Core.Abstract;
-using Jalvavik.Api.Core.Extensions.Exceptions;
 using Jalvavik.Api.Core.Response.Factory;
-using Jalvavik.Api.Logger.Logger;
 using System;
 
 namespace Jalvavik.Api.Core.Response.Extensions
@@ -23,6 +21,6 @@ namespace Jalvavik.Api.Core.Response.Extensions
         /// </summary>
         public static IApiResponse<TResponse> AsResponse<TResponse>(this IApiResponseMessage apiResponse)
             where TResponse : BaseApiResponseDto
-            => ApiResponseFactory.Create<TResponse, Enum>(apiResponse.ErrorCode, default(TResponse), apiResponse.Message);
+            => ApiResponseFactory.Create<TResponse>(apiResponse.ErrorCode, default(TResponse), apiResponse.Message);
     }
 }
