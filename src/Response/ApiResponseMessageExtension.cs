@@ -15,7 +15,7 @@ namespace Jalvavik.Api.Core.Response
         /// </summary>
         /// <param name="response">The response message.</param>
         /// <returns></returns>
-        public static IActionResult AsActionResult(this IApiResponseMessage response)
+        public static IActionResult AsActionResult(IApiResponseMessage response)
             => (response.ErrorCode is ResponseErrorCode errorCode)
             ? errorCode switch
             {

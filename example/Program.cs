@@ -1,0 +1,10 @@
+using Jalvavik.Api.Core.Environment;
+
+CoreApiSettings.DoSupportXmlInputOutput = true;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddControllers();
+
+var app = builder.Build();
+app.MapControllers();
+app.Run();
