@@ -85,8 +85,11 @@ public class ReplyTests
 			var envelope = Assert.IsAssignableFrom<IApiResponseMessage>(result.Value);
 			Assert.Equal((reply.Status, reply.Code, "m"), (result.StatusCode, envelope.ErrorCode, envelope.Message));
 		});
-		Assert.All(objects, reply => Assert.Equal((reply.Status, data),
-			(Assert.IsType<ObjectResult>(reply.Result).StatusCode, Assert.IsType<ObjectResult>(reply.Result).Value)));
+		Assert.All(objects, reply =>
+		{
+			var result = Assert.IsType<ObjectResult>(reply.Result);
+			Assert.Equal((reply.Status, data), (result.StatusCode, result.Value));
+		});
 
 		CoreApiSettings.DoSupportXmlInputOutput = true;
 		Assert.Same(data, Assert.IsType<ApiActionResult>(ApiControllerResponses.NotFoundResponse(data)).Value);
