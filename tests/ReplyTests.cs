@@ -61,8 +61,8 @@ public class ReplyTests
 			(ApiControllerResponses.NotFoundResponse("m"), 404, ResponseErrorCode.NotFound),
 			(ApiControllerResponses.BadRequestResponse("m"), 400, ResponseErrorCode.BadRequest),
 			(ApiControllerResponses.UnauthorizedResponse("m"), 401, ResponseErrorCode.Unauthorized),
-			(ApiControllerResponses.UnprocessableResponse("m"), 422, ResponseErrorCode.Unauthorized),
-			(ApiControllerResponses.ConflictResponse("m"), 409, ResponseErrorCode.Unauthorized),
+			(ApiControllerResponses.UnprocessableResponse("m"), 422, ResponseErrorCode.InvalidOperation),
+			(ApiControllerResponses.ConflictResponse("m"), 409, ResponseErrorCode.Constraint),
 			(ApiControllerResponses.ForbiddenResponse("m"), 403, ResponseErrorCode.Forbidden),
 			(ApiControllerResponses.FatalResponse("m"), 500, ResponseErrorCode.Fatal),
 		};

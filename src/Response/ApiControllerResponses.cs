@@ -78,11 +78,11 @@ public static class ApiControllerResponses
 
 
 	/// <summary>
-	/// The envelope made here carries the Unauthorized code while the HTTP status is 422.
+	/// The envelope made here carries the InvalidOperation code with the HTTP status 422.
 	/// </summary>
 	public static IActionResult UnprocessableResponse(string message)
 	{
-		return GetActionResult(422, ApiResponseFactory.Create(errorCode: ResponseErrorCode.Unauthorized, message: message));
+		return GetActionResult(422, ApiResponseFactory.Create(errorCode: ResponseErrorCode.InvalidOperation, message: message));
 	}
 
 	public static IActionResult UnprocessableResponse(object data)
@@ -91,11 +91,11 @@ public static class ApiControllerResponses
 	}
 
 	/// <summary>
-	/// The envelope made here carries the Unauthorized code while the HTTP status is 409.
+	/// The envelope made here carries the Constraint code with the HTTP status 409.
 	/// </summary>
 	public static IActionResult ConflictResponse(string message)
 	{
-		return GetActionResult(409, ApiResponseFactory.Create(errorCode: ResponseErrorCode.Unauthorized, message: message));
+		return GetActionResult(409, ApiResponseFactory.Create(errorCode: ResponseErrorCode.Constraint, message: message));
 	}
 
 	public static IActionResult ConflictResponse(object data)
