@@ -76,7 +76,6 @@ namespace Jalvavik.Api.Core.Response.Factory
         {
             // Indices are item offsets, not page numbers. Example: totalCount 45, begin 40, count
             // 10 gives nextIndex 45 and totalPages 5.
-            var curentIndex = begin;
             // Capped at totalCount, so on the last page nextIndex equals totalCount.
             var nextIndex = Math.Min(begin + count, totalCount);
             // Rounds up so a partial last page counts as a page. Dividing as double keeps 45/10 at
@@ -84,7 +83,7 @@ namespace Jalvavik.Api.Core.Response.Factory
             var totalPages = (int)Math.Ceiling((double)totalCount / count);
             // The paged Create takes the response before the error code, unlike the plain and list
             // variants.
-            return ApiPagedListResponse<T>.Create(response, totalCount, totalPages, nextIndex, curentIndex,
+            return ApiPagedListResponse<T>.Create(response, totalCount, totalPages, nextIndex, begin,
                 errorCode,
                 message: message);
         }
@@ -141,10 +140,9 @@ namespace Jalvavik.Api.Core.Response.Factory
         public static IApiPagedListRawResponse CreatePagedListRawResponse(Enum errorCode,
             IEnumerable<dynamic>? response, int totalCount, int begin, int count, string? message = null)
         {
-            var curentIndex = begin;
             var nextIndex = Math.Min(begin + count, totalCount);
             var totalPages = (int)Math.Ceiling((double)totalCount / count);
-            return ApiPagedListRawResponse.Create(response: response, totalCount, totalPages, nextIndex, curentIndex,
+            return ApiPagedListRawResponse.Create(response: response, totalCount, totalPages, nextIndex, begin,
                 errorCode,
                 message: message);
         }
